@@ -144,6 +144,7 @@ namespace zenteVex.Tests
         protected static void Modal(Action open, Action<Form> answer)
         {
             var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            var before = seen.Count;
             Exception error = null;
             var timer = new Timer { Interval = 100 };
             timer.Tick += (sender, e) =>
@@ -176,6 +177,7 @@ namespace zenteVex.Tests
             Application.DoEvents();
             if (error != null)
                 throw error;
+            Xunit.Assert.True(seen.Count > before, "No dialog was shown.");
         }
     }
 }
