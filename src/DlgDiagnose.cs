@@ -107,6 +107,7 @@ namespace zenteVex
 				AppendLog(text, "Informationen", LogManager.InfoFile);
 				AppendLog(text, "Tracing", LogManager.DebugFile);
 				_txtDiagnose.Text = text.ToString();
+				_txtDiagnose.Select(0, 0);
 			}
 		}
 

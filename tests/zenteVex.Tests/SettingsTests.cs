@@ -30,8 +30,8 @@ namespace zenteVex.Tests
             Assert.Equal(0, LogManager.CountInfos);
             Assert.Equal(1, LogManager.CountErrors);
 
-            Properties.Settings.Default.Reload();
-            Assert.Equal("Fehler", Properties.Settings.Default.Diagnoselevel);
+            var saved = Assert.Single(Directory.GetFiles(Path.Combine(Temp, "data"), "user.config", SearchOption.AllDirectories));
+            Assert.Contains("<value>Fehler</value>", File.ReadAllText(saved));
 
             EditSettings(dialog, settings =>
             {

@@ -26,12 +26,14 @@ namespace zenteVex.Tests
         protected static readonly string[] ExeNames = { "miveniaWebService", "miveniaImportHelperService", "miveniaTaggingService", "miveniaWebSurrogateService" };
         protected static readonly string Root = FindRoot(AppDomain.CurrentDomain.BaseDirectory);
         protected static readonly string ServiceFolder = Path.Combine(Root, "stubs", "service", "bin");
-        protected static readonly string Temp = Path.Combine(Path.GetTempPath(), "zenteVex.Tests." + Process.GetCurrentProcess().Id);
+        protected static readonly string Temp = Path.Combine(Path.GetTempPath(), "zenteVex.Tests");
 
         private readonly List<Process> _processes = new List<Process>();
 
         static UiTest()
         {
+            if (Directory.Exists(Temp))
+                Directory.Delete(Temp, true);
             Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Temp, "registry"));
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Temp, "data"));
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Temp, "config"));
