@@ -40,6 +40,14 @@ namespace zenteVex.Tests
                 Press(settings, "Abbrechen");
             });
             Assert.Equal("Fehler", ManagerDialog.PropertiesDiagnoseLevel);
+            Assert.False(LogManager.HasDebug);
+
+            EditSettings(dialog, settings =>
+            {
+                Field<ComboBox>(settings, "_cbDiagnoselevel").Text = "Tracing";
+                Press(settings, "Übernehmen");
+            });
+            Assert.Contains("TRACE Leave DlgSettings.BtnOKClick", File.ReadAllText(LogManager.DebugFile));
         }
 
         [Fact]
