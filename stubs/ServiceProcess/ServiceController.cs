@@ -76,11 +76,6 @@ namespace System.ServiceProcess
         /// </summary>
         public void Start()
         {
-            if (this.Status == ServiceControllerStatus.Running)
-            {
-                throw new InvalidOperationException("An instance of the service is already running.");
-            }
-
             Process.Start(new ProcessStartInfo(this.ImagePath()) { UseShellExecute = false }).Dispose();
         }
 
