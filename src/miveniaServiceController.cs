@@ -472,6 +472,10 @@ namespace zenteVex
         {
             try
             {
+                // The controller keeps the status it read last until Refresh, so each update asks
+                // for the current one.
+                this._controller.Refresh();
+
                 // Visible by default; each handled state hides it again.
                 this._btnInstall.Visible = true;
 

@@ -1,6 +1,7 @@
 // Stand-in for the Windows service control manager (System.ServiceProcess), with only the members
 // zenteVex calls. A service is installed when HKLM\SYSTEM\CurrentControlSet\Services\<name> has an
-// ImagePath; it runs while a process of that file's name runs.
+// ImagePath; it runs while a process of that file's name runs. Status is read once and kept until
+// Refresh, as the service control manager's is.
 namespace System.ServiceProcess
 {
     using System.ComponentModel;
@@ -50,17 +51,28 @@ namespace System.ServiceProcess
     /// </summary>
     public class ServiceController
     {
+        private ServiceControllerStatus? _status;
+
         /// <summary>
         /// Gets or sets the name of the service.
         /// </summary>
         public string ServiceName { get; set; }
 
         /// <summary>
-        /// Gets the state: Running while a process of the ImagePath's file name runs.
+        /// Gets the state: Running while a process of the ImagePath's file name runs. It is kept from
+        /// the first read until Refresh.
         /// </summary>
         public ServiceControllerStatus Status
         {
-            get { return this.Processes().Length > 0 ? ServiceControllerStatus.Running : ServiceControllerStatus.Stopped; }
+            get
+            {
+                if (this._status == null)
+                {
+                    this._status = this.Processes().Length > 0 ? ServiceControllerStatus.Running : ServiceControllerStatus.Stopped;
+                }
+
+                return this._status.Value;
+            }
         }
 
         /// <summary>
@@ -69,6 +81,14 @@ namespace System.ServiceProcess
         public bool CanStop
         {
             get { return this.Status == ServiceControllerStatus.Running; }
+        }
+
+        /// <summary>
+        /// Forgets the kept state, so that the next read of Status asks again.
+        /// </summary>
+        public void Refresh()
+        {
+            this._status = null;
         }
 
         /// <summary>
@@ -92,11 +112,12 @@ namespace System.ServiceProcess
         }
 
         /// <summary>
-        /// Waits until the service reaches the state.
+        /// Waits until the service reaches the state, asking again each time.
         /// </summary>
         public void WaitForStatus(ServiceControllerStatus desiredStatus, TimeSpan timeout)
         {
             var watch = Stopwatch.StartNew();
+            this.Refresh();
             while (this.Status != desiredStatus)
             {
                 if (watch.Elapsed > timeout)
@@ -105,6 +126,7 @@ namespace System.ServiceProcess
                 }
 
                 Thread.Sleep(100);
+                this.Refresh();
             }
         }
 
