@@ -20,6 +20,9 @@ namespace zenteVex
 			if (disposing && components != null) {
 				components.Dispose();
 			}
+			if (disposing) {
+				_formToolTip.Dispose();
+			}
 			base.Dispose(disposing);
 		}
 		
@@ -336,6 +339,7 @@ namespace zenteVex
 				// Modal with the manager window as owner, so the dialog centres on it
 				// (StartPosition is CenterParent) and blocks it until closed.
 				res = dlgProperties.ShowDialog(parent) == DialogResult.OK;
+				dlgProperties.Dispose();
 				return res;
             }
         }
@@ -479,8 +483,10 @@ namespace zenteVex
 			{
 				// Opens the diagnose dialog modally with no owner; this dialog stays open behind
 				// it.
-				var dlg=new DlgDiagnose();
-				dlg.ShowDialog();
+				using (var dlg=new DlgDiagnose())
+				{
+					dlg.ShowDialog();
+				}
 			}
 		}
 

@@ -588,8 +588,10 @@ namespace zenteVex
 
             // The path is the one found at construction or after installation; it is empty when no
             // config exists.
-            var f = new ConfigEditor(this._serviceConfigFilePath);
-            f.ShowDialog();
+            using (var f = new ConfigEditor(this._serviceConfigFilePath))
+            {
+                f.ShowDialog();
+            }
         }
 
         /// <summary>
@@ -611,55 +613,59 @@ namespace zenteVex
 
             // The dialog opens at the last chosen folder, and the scroll flag brings that folder
             // into view.
-            var folderBrowserDialog = new FolderBrowserDialog { ShowNewFolderButton = false, SelectedPath = this._installServiceBasefolder };
-
-            if (folderBrowserDialog.ShowDialog(true) == DialogResult.OK)
+            using (var folderBrowserDialog = new FolderBrowserDialog { ShowNewFolderButton = false, SelectedPath = this._installServiceBasefolder })
             {
-                this._installServiceBasefolder = folderBrowserDialog.SelectedPath;
-
-                // The exe file name is joined to the chosen folder, e.g. C:\svc plus "svc.exe"
-                // gives C:\svc\svc.exe.
-                var exefile = System.IO.Path.Combine(_installServiceBasefolder, _serviceExefile);
-
-                if (File.Exists(exefile))
+                if (folderBrowserDialog.ShowDialog(true) == DialogResult.OK)
                 {
-                    // sc.exe requires the space after "binPath=". The quotes keep paths containing
-                    // spaces together. No start= option is given, so sc's default start type
-                    // applies until Start sets Automatic or Manual.
-                    var process = new Process
-                                  {
-                                      StartInfo =
-                                          {
-                                              FileName = "sc.exe", 
-                                              Arguments = " Create \"" + this._serviceName
-                                                          + "\" binPath= \"" + exefile + "\"", 
-                                              WindowStyle = ProcessWindowStyle.Hidden
-                                          }
-                                  };
+                    this._installServiceBasefolder = folderBrowserDialog.SelectedPath;
 
-                    process.Start();
-                    process.WaitForExit();
-                    // A non-zero sc exit code is shown as a bare number, and the controller stays
-                    // disabled.
-                    if (process.ExitCode != 0)
+                    // The exe file name is joined to the chosen folder, e.g. C:\svc plus "svc.exe"
+                    // gives C:\svc\svc.exe.
+                    var exefile = System.IO.Path.Combine(_installServiceBasefolder, _serviceExefile);
+
+                    if (File.Exists(exefile))
                     {
-                        MessageBox.Show(
-                            "Bei der Einrichtung des Dienstes " + this._serviceName + " kam es zum Problem: "
-                            + process.ExitCode.ToString(CultureInfo.InvariantCulture));
-                        return;
-                    }
+                        // sc.exe requires the space after "binPath=". The quotes keep paths containing
+                        // spaces together. No start= option is given, so sc's default start type
+                        // applies until Start sets Automatic or Manual.
+                        using (var process = new Process
+                                      {
+                                          StartInfo =
+                                              {
+                                                  FileName = "sc.exe", 
+                                                  Arguments = " Create \"" + this._serviceName
+                                                              + "\" binPath= \"" + exefile + "\"", 
+                                                  WindowStyle = ProcessWindowStyle.Hidden
+                                              }
+                                      })
+                        {
+                            process.Start();
+                            process.WaitForExit();
+                            // A non-zero sc exit code is shown as a bare number, and the controller stays
+                            // disabled.
+                            if (process.ExitCode != 0)
+                            {
+                                MessageBox.Show(
+                                    "Bei der Einrichtung des Dienstes " + this._serviceName + " kam es zum Problem: "
+                                    + process.ExitCode.ToString(CultureInfo.InvariantCulture));
+                                return;
+                            }
+                        }
 
-                    // Enable comes first so IsInstalled is true. The config path is then re-read
-                    // from the ImagePath that sc just wrote. A failure in UpdateAmpel can still
-                    // call Disable again.
-                    this.Enable();
-                    this.GetConfigFileName();
-                    this.UpdateAmpel();
-                    this.OnTooltipsChanged();
-                }
-                else
-                {
-                    MessageBox.Show("Der Dienst wurde nicht gefunden.");
+                        // Enable comes first so IsInstalled is true. The config path is then re-read
+                        // from the ImagePath that sc just wrote, and EnableCommandButtons turns
+                        // Configure off when there is none. A failure in UpdateAmpel can still call
+                        // Disable again.
+                        this.Enable();
+                        this.GetConfigFileName();
+                        this.UpdateAmpel();
+                        this.EnableCommandButtons();
+                        this.OnTooltipsChanged();
+                    }
+                    else
+                    {
+                        MessageBox.Show("Der Dienst wurde nicht gefunden.");
+                    }
                 }
             }
         }
