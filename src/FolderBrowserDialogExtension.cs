@@ -27,9 +27,8 @@ namespace zenteVex
             this FolderBrowserDialog dialog,
             bool scrollIntoView)
         {
-            // The cast picks the overload that takes an owner, so calling without an owner behaves
-            // like passing a null owner.
-            return ShowDialog(dialog, (IWin32Window)null, scrollIntoView);
+            // Calling without an owner behaves like passing a null owner.
+            return ShowDialog(dialog, null, scrollIntoView);
         }
 
         /// <summary>
