@@ -241,7 +241,6 @@ namespace zenteVex
 
         /// <summary>
         /// Initializes a new instance of the <see cref="miveniaServiceController"/> class.
-        /// Initializes a new instance of the <see cref="miveniaServiceController"/> class.
         /// </summary>
         /// <param name="serviceName">
         /// The service name.
@@ -261,8 +260,8 @@ namespace zenteVex
         /// <param name="btnStartStop">
         /// The button start stop.
         /// </param>
-        /// <param name="_lblLogging">
-        /// The _lbl logging.
+        /// <param name="lblLogging">
+        /// The label logging.
         /// </param>
         /// <param name="dialog">
         /// The dialog.
@@ -274,7 +273,7 @@ namespace zenteVex
             Button btnInstall, 
             Button btnConfigure, 
             Button btnStartStop, 
-            Label _lblLogging, 
+            Label lblLogging, 
             ManagerDialog dialog)
         {
             // Starts as true so the first UpdateAmpel and EnableCommandButtons query the service.
@@ -297,7 +296,7 @@ namespace zenteVex
             this._btnInstall = btnInstall;
             this._btnConfigure = btnConfigure;
             this._btnStartStop = btnStartStop;
-            this._labelLogging = _lblLogging;
+            this._labelLogging = lblLogging;
 
             // A Windows Forms timer ticks on the UI thread, so UpdateAmpel may touch the controls
             // directly. It polls once per second.
