@@ -328,7 +328,6 @@ namespace zenteVex
 		{
 			using(LogManager.GetTracer(Logger))
 			{
-				var res = false;
                 var dlgProperties=new DlgSettings();
 				// A newly constructed dialog is not disposed, so this branch is not reached as the
 				// code stands.
@@ -338,7 +337,7 @@ namespace zenteVex
 				}
 				// Modal with the manager window as owner, so the dialog centres on it
 				// (StartPosition is CenterParent) and blocks it until closed.
-				res = dlgProperties.ShowDialog(parent) == DialogResult.OK;
+				var res = dlgProperties.ShowDialog(parent) == DialogResult.OK;
 				dlgProperties.Dispose();
 				return res;
             }
