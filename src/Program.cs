@@ -92,7 +92,7 @@ namespace zenteVex
                               + System.Environment.NewLine + "Oder brechen Sie den Start von mivenia IxvoRia ab (NEIN)."
                               + System.Environment.NewLine + System.Environment.NewLine + "Nach Abbruch von mivenia Classic erneut versuchen ?";
             // Set to true once startup may continue; the loop runs until then.
-            var tryagain = false;
+            var canStart = false;
 
             do
             {
@@ -119,15 +119,15 @@ namespace zenteVex
                     }
                     else
                     {
-                        tryagain = true;
+                        canStart = true;
                     }
                 }
                 else
                 {
-                    tryagain = true;
+                    canStart = true;
                 }
             }
-            while (!tryagain);
+            while (!canStart);
 
             // Overwriting the flag with "none" makes "force" apply to one start only; the next
             // launch checks again.
